@@ -39,7 +39,6 @@ namespace Autodesk.Revit.DB
         public int NumberOfColumns => rows[0].Length;
         public int FirstRowNumber => 0;
         public int FirstColumnNumber => 0;
-        public string GetCellText(int row, int column) => rows[row][column];
     }
 }
 

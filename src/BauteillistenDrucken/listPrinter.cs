@@ -47,8 +47,6 @@ namespace BauteillistenDrucken
             {
                 for (int j = tableSectionData.FirstColumnNumber; j < nCols; j++)
                 {
-                    string tempurl = tableSectionData.GetCellText(i, j);
-
                     workSheet.Cells[i + 2, j + 1] = VS.GetCellText(SectionType.Body, i, j);
                 }
             }
