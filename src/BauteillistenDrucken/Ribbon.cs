@@ -12,7 +12,7 @@ namespace BauteillistenDrucken
 
     class Ribbon : IExternalApplication
     {
-        static string addinAssmeblyPath = typeof(Ribbon).Assembly.Location;
+        static string addinAssemblyPath = typeof(Ribbon).Assembly.Location;
 
         public Result OnStartup(UIControlledApplication a)
         {
@@ -32,7 +32,7 @@ namespace BauteillistenDrucken
             string tabName = "Bauteillisten";
             RibbonPanel panel = application.CreateRibbonPanel(tabName);
 
-            PushButtonData buttonData1 = new PushButtonData("Command1", "Drucken", addinAssmeblyPath, "BauteillistenDrucken.Command");
+            PushButtonData buttonData1 = new PushButtonData("Command1", "Drucken", addinAssemblyPath, "BauteillistenDrucken.Command");
             buttonData1.LongDescription = "Direktes Drucken von Bauteillisten auf dem aktuellen Standarddrucker.";
             buttonData1.LargeImage = convertFromBitmap(BauteillistenDrucken.Properties.Resources.RibbonIcon1Large);
             buttonData1.Image = convertFromBitmap(BauteillistenDrucken.Properties.Resources.RibbonIcon1Small);
