@@ -29,8 +29,8 @@ namespace BauteillistenDrucken
 
         private void CreateRibbonPanel(UIControlledApplication application)
         {
-            string tabName = "Bauteillisten";
-            RibbonPanel panel = application.CreateRibbonPanel(tabName);
+            string panelName = "Bauteillisten";
+            RibbonPanel panel = application.CreateRibbonPanel(panelName);
 
             PushButtonData buttonData1 = new PushButtonData("Command1", "Drucken", addinAssemblyPath, "BauteillistenDrucken.Command");
             buttonData1.LongDescription = "Direktes Drucken von Bauteillisten auf dem aktuellen Standarddrucker.";
